@@ -27,6 +27,23 @@ namespace Nordeno.eRP.Magics.Communication.ServiceV40 {
         OnDisk = 2,
     }
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PartInfo", Namespace="http://schemas.datacontract.org/2004/07/Nordeno.eRP.Entities")]
+    internal partial class PartInfo {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Guid { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PartFile { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long SyncObject { get; set; }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://nordeno.com/eRP/Client/Service", ConfigurationName="ServiceV40.IClientService", CallbackContract=typeof(IClientServiceCallback))]
     internal interface IClientService {
@@ -121,5 +138,41 @@ namespace Nordeno.eRP.Magics.Communication.ServiceV40 {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IeRPClientService/GetClientInfo", ReplyAction="http://tempuri.org/IeRPClientService/GetClientInfoResponse")]
         string GetClientInfo();
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    internal partial class ClientServiceClient : System.ServiceModel.DuplexClientBase<Nordeno.eRP.Magics.Communication.ServiceV40.IClientService>, Nordeno.eRP.Magics.Communication.ServiceV40.IClientService {
+        
+        public ClientServiceClient(System.ServiceModel.InstanceContext callbackInstance) : 
+                base(callbackInstance) {
+        }
+        
+        public void CommitPart(System.Collections.Generic.List<Nordeno.eRP.Magics.Communication.ServiceV40.PartInfo> commitPartList) {
+            base.Channel.CommitPart(commitPartList);
+        }
+        
+        public void CommitPlatform(int parentId, string prevImageFile, string machineFile, System.Collections.Generic.Dictionary<string, object> extProperties, System.Collections.Generic.List<Nordeno.eRP.Magics.Communication.ServiceV40.PartInfo> commitPartList, long syncObject) {
+            base.Channel.CommitPlatform(parentId, prevImageFile, machineFile, extProperties, commitPartList, syncObject);
+        }
+        
+        public void CreateOrder(System.Collections.Generic.List<Nordeno.eRP.Magics.Communication.ServiceV40.PartInfo> commitPartList) {
+            base.Channel.CreateOrder(commitPartList);
+        }
+        
+        public void CreateQuote(System.Collections.Generic.List<Nordeno.eRP.Magics.Communication.ServiceV40.PartInfo> commitPartList) {
+            base.Channel.CreateQuote(commitPartList);
+        }
+        
+        public void OpenDialog(string dialogName, bool showModal) {
+            base.Channel.OpenDialog(dialogName, showModal);
+        }
+        
+        public string GetLocalTempPath(int id) {
+            return base.Channel.GetLocalTempPath(id);
+        }
+        
+        public void Ping() {
+            base.Channel.Ping();
+        }
     }
 }
