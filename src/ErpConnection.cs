@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 
 namespace Nordeno.eRP.Magics.Communication
@@ -23,11 +24,22 @@ namespace Nordeno.eRP.Magics.Communication
         }
 
         /// <summary>
-        /// Close connection.
+        /// Close connection. When the service does not confirm the close within the binding's
+        /// close timeout, the connection is aborted instead.
         /// </summary>
         public void CloseConnection()
         {
-            Connection.Close();
+            try
+            {
+                // The binding's timeout is passed on, because Mono's client otherwise waits a
+                // minute of its own, and under Mono the close of a duplex channel is never
+                // confirmed.
+                ((ICommunicationObject)Connection).Close(Connection.Endpoint.Binding.CloseTimeout);
+            }
+            catch (TimeoutException)
+            {
+                Connection.Abort();
+            }
         }
     }
 }
