@@ -37,10 +37,10 @@ namespace ErpService
         {
             var parts = _parts.ToList();
             if (verb == "parts") Send(c => c.LoadParts(parts, Setting<S65.PartLoadSetting>(args, 0), Setting<S65.PartMemorySetting>(args, 1)));
-            if (verb == "platform") Send(c => c.LoadPlatform(_platform));
+            if (verb == "platform" && _platform != null) Send(c => c.LoadPlatform(_platform));
             if (verb == "front") Send(c => c.BringWindowToFront());
             if (verb == "select") Send(c => c.SelectParts(parts.Select(p => p.Guid).ToList()));
-            if (verb == "select-virtual") { var guids = _platform.Parts.Select(p => p.Guid).ToList(); Send(c => c.SelectVirtualParts(guids)); }
+            if (verb == "select-virtual" && _platform != null) { var guids = _platform.Parts.Select(p => p.Guid).ToList(); Send(c => c.SelectVirtualParts(guids)); }
         }
     }
 
@@ -65,10 +65,10 @@ namespace ErpService
         {
             var parts = _parts.ToList();
             if (verb == "parts") Send(c => c.LoadParts(parts, Setting<S63.PartLoadSetting>(args, 0), Setting<S63.PartMemorySetting>(args, 1)));
-            if (verb == "platform") Send(c => c.LoadPlatform(_platform));
+            if (verb == "platform" && _platform != null) Send(c => c.LoadPlatform(_platform));
             if (verb == "front") Send(c => c.BringWindowToFront());
             if (verb == "select") Send(c => c.SelectParts(parts.Select(p => p.Guid).ToList()));
-            if (verb == "select-virtual") { var guids = _platform.Parts.Select(p => p.Guid).ToList(); Send(c => c.SelectVirtualParts(guids)); }
+            if (verb == "select-virtual" && _platform != null) { var guids = _platform.Parts.Select(p => p.Guid).ToList(); Send(c => c.SelectVirtualParts(guids)); }
         }
     }
 
@@ -92,7 +92,7 @@ namespace ErpService
         public override void Command(string verb, string[] args)
         {
             if (verb == "parts") { var parts = _parts.ToList(); Send(c => c.LoadParts(parts, Setting<S60.PartLoadSetting>(args, 0), Setting<S60.PartMemorySetting>(args, 1))); }
-            if (verb == "platform") Send(c => c.LoadPlatform(_platform));
+            if (verb == "platform" && _platform != null) Send(c => c.LoadPlatform(_platform));
             if (verb == "front") Send(c => c.BringWindowToFront());
         }
     }
@@ -116,7 +116,7 @@ namespace ErpService
         public override void Command(string verb, string[] args)
         {
             if (verb == "parts") { var parts = _parts.ToList(); Send(c => c.OnPartDownloaded(parts, Setting<S50.PartLoadSetting>(args, 0), Setting<S50.PartMemorySetting>(args, 1))); }
-            if (verb == "platform") Send(c => c.OnPlatformDownloaded(_platform));
+            if (verb == "platform" && _platform != null) Send(c => c.OnPlatformDownloaded(_platform));
             if (verb == "front") Send(c => c.BringWindowToFront());
         }
     }
@@ -138,7 +138,7 @@ namespace ErpService
         public override void Command(string verb, string[] args)
         {
             if (verb == "parts") { var parts = _parts.ToList(); Send(c => c.OnPartDownloaded(parts, Setting<S41.PartLoadSetting>(args, 0), Setting<S41.PartMemorySetting>(args, 1))); }
-            if (verb == "platform") Send(c => c.OnPlatformDownloaded(_platform));
+            if (verb == "platform" && _platform != null) Send(c => c.OnPlatformDownloaded(_platform));
             if (verb == "front") Send(c => c.BringWindowToFront());
         }
     }
@@ -173,7 +173,7 @@ namespace ErpService
         public override void Command(string verb, string[] args)
         {
             if (verb == "parts") { var parts = _parts.ToList(); Send(c => c.OnPartLoadFinished(parts, Setting<S40.PartLoadSetting>(args, 0), Setting<S40.PartMemorySetting>(args, 1))); }
-            if (verb == "platform") Send(c => c.OnPlatformDownloaded(_platformId, _platformFile, _extProperties, _platformParts, _platformSyncObject));
+            if (verb == "platform" && _platformFile != null) Send(c => c.OnPlatformDownloaded(_platformId, _platformFile, _extProperties, _platformParts, _platformSyncObject));
             if (verb == "front") Send(c => c.BringWindowToFront());
         }
     }
