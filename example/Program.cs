@@ -33,7 +33,7 @@ namespace Example
     {
         private static readonly Dictionary<string, string> Usage = new Dictionary<string, string>
         {
-            { "platform", "platform FILE BUILDTIME" }, { "ordered", "ordered ORDEREDPARTID PARTID" }, { "select-virtual", "select-virtual, after platform" }
+            { "platform", "platform FILE BUILDTIME" }, { "ordered", "ordered ORDEREDPARTID PARTID" }
         };
 
         private static List<PartInfo> _parts;
@@ -57,7 +57,7 @@ namespace Example
                     if (words.Length > 0)
                         Console.WriteLine(Run(adapter, words));
                 }
-                catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is NullReferenceException)
+                catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
                 {
                     Console.WriteLine("Usage: " + Usage[words[0]]);
                 }
@@ -91,7 +91,11 @@ namespace Example
                     var tags = adapter.GetLabelTags();
                     return tags == null ? "none" : "tags: " + string.Join(", ", tags.Tags);
                 case "select": adapter.SelectPartsInStreamics(_parts); break;
-                case "select-virtual": adapter.SelectVirtualPartsInStreamics(_platform, _platform.Parts.Select(p => p.Guid).ToList()); break;
+                case "select-virtual":
+                    if (_platform == null)
+                        return "Commit a platform first: platform FILE BUILDTIME";
+                    adapter.SelectVirtualPartsInStreamics(_platform, _platform.Parts.Select(p => p.Guid).ToList());
+                    break;
                 case "front": return adapter.BringWindowToFrontInStreamics();
                 case "state": return adapter.State;
                 default: return "Unknown command: " + words[0];
