@@ -37,6 +37,7 @@ namespace Nordeno.eRP.Magics.Communication.Tests
                 adapter.OnPlatformDownloaded(7, "platform.magics", new Dictionary<string, object> { { "Build Time Estimate", buildTime.Key } }, parts, 303);
                 var platform = (PlatformInfo)_handler.Next("LoadPlatform")[1];
                 Assert.Equal(buildTime.Value, platform.BuildTimeEstimation);
+                Assert.Equal(7, platform.ParentId);
                 Assert.Equal("platform.magics", platform.PlatformFile);
                 Assert.Equal(303, platform.SyncObject);
                 RecordingHandler.SameParts(_parts, platform.Parts);

@@ -42,8 +42,8 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
         }
 
         /// <summary>
-        /// V40 sends the platform as loose arguments, so a V65 PlatformInfo is assembled here. The
-        /// id is not carried into it.
+        /// V40 sends the platform as loose arguments, so a V65 PlatformInfo is assembled here. Its
+        /// id becomes the ParentId, which a later CommitPlatform sends back.
         /// </summary>
         public void OnPlatformDownloaded(int id, string destPath, System.Collections.Generic.Dictionary<string, object> extProperties,
             System.Collections.Generic.List<PartInfo> partList, long syncObject)
@@ -53,6 +53,7 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
             // 13, and Math.Round's default gives 12.5 as 12.
             var v40Platform = new ServiceV65.PlatformInfo
             {
+                ParentId = id,
                 BuildTimeEstimation = (int)Math.Round(Conversions.GetDoubleExtProperty(extProperties, "Build Time Estimate")),
                 PlatformFile = destPath,
                 Parts = partList.Select(Conversions.ToV65).ToList(),
