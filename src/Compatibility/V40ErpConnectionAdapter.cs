@@ -141,10 +141,13 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
             catch (Exception ex)
             {
                 Trace.WriteLine("\tCould not connect to Streamics using interface v40. Exception: " + ex);
-                // A faulted proxy is left unclosed, because Close would throw over the original
-                // exception.
+                // A faulted proxy is aborted, not closed, because Close would throw over the
+                // original exception. A client still Created holds no channel; its Abort would try
+                // to make one.
                 if (_v40Connection != null && _v40Connection.State == CommunicationState.Opened)
                     _v40Connection.Close();
+                else if (_v40Connection != null && _v40Connection.State != CommunicationState.Created)
+                    _v40Connection.Abort();
                 // Rethrown unchanged so the caller can react to the connection failure, for
                 // example by trying another interface version.
                 throw;

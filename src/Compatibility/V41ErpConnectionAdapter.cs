@@ -147,8 +147,12 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
                 Trace.WriteLine("\tCould not connect to Streamics using interface v41. Exception: " + ex);
                 // Only an Opened proxy is closed. Close on a faulted channel would throw and hide
                 // the original exception.
+                // Any other is aborted, but a client still Created holds no channel; its Abort
+                // would try to make one.
                 if (_v41Connection != null && _v41Connection.State == CommunicationState.Opened)
                     _v41Connection.Close();
+                else if (_v41Connection != null && _v41Connection.State != CommunicationState.Created)
+                    _v41Connection.Abort();
                 // A bare throw keeps the original stack trace for the caller choosing an interface
                 // version.
                 throw;

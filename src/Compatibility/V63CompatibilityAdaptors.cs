@@ -327,6 +327,11 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
                     {
                         _v50Connection.Close();
                     }
+                    else if (_v50Connection.State != CommunicationState.Created)
+                    {
+                        // A client still Created holds no channel; its Abort would try to make one.
+                        _v50Connection.Abort();
+                    }
                 }
                 
                 // A bare throw keeps the original stack trace, so the caller sees why the v50
@@ -477,6 +482,11 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
                     if (_v65Connection.State == CommunicationState.Opened)
                     {
                         _v65Connection.Close();
+                    }
+                    else if (_v65Connection.State != CommunicationState.Created)
+                    {
+                        // A client still Created holds no channel; its Abort would try to make one.
+                        _v65Connection.Abort();
                     }
                 }
                 
@@ -635,6 +645,11 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
                     {
                         _v63Connection.Close();
                     }
+                    else if (_v63Connection.State != CommunicationState.Created)
+                    {
+                        // A client still Created holds no channel; its Abort would try to make one.
+                        _v63Connection.Abort();
+                    }
                 }
                 
                 throw;
@@ -789,6 +804,11 @@ namespace Nordeno.eRP.Magics.Communication.Compatibility
                     if (_v60Connection.State == CommunicationState.Opened)
                     {
                         _v60Connection.Close();
+                    }
+                    else if (_v60Connection.State != CommunicationState.Created)
+                    {
+                        // A client still Created holds no channel; its Abort would try to make one.
+                        _v60Connection.Abort();
                     }
                 }
                 
